@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace WinGridRowsRefresh.Tests
+{
+    using System;
+
+    public class Form1Tests
+    {
+        /// <summary>
+        /// Shows Form1 as Program runs it, from src/bin/Debug as the start command has it.
+        /// </summary>
+        private static Form1 ShowForm1()
+        {
+            Environment.CurrentDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../src/bin/Debug");
+            var form = new Form1();
+            form.Show();
+            return form;
+        }
+
+        private static UltraGrid Grid(Form form) { return (UltraGrid)form.Controls["OrdersGrid"]; }
+
+        /// <summary>
+        /// Asserts the rows newest first, and the dot on the upgrade orders' cells only; returns the
+        /// orders as shown.
+        /// </summary>
+        private static List<Order> AssertShown(Form form, int count)
+        {
+            var rows = Grid(form).Rows;
+            var orders = rows.Select(row => (Order)row.ListObject).ToList();
+            Assert.Equal(count, rows.Count);
+            Assert.Equal(orders.OrderByDescending(order => order.SubmittedAt), orders);
+            Assert.All(rows, row => Assert.Equal(((Order)row.ListObject).IsUpgrade, row.Cells["IsUpgradeColumn"].Appearance?.ImageBackground != null));
+            return orders;
+        }
+
+        [Fact]
+        public void StartListsTheOrdersNewestFirstWithTheDotOnUpgrades()
+        {
+            using (var form = ShowForm1())
+            {
+                AssertShown(form, 7);
+            }
+        }
+    }
+}
