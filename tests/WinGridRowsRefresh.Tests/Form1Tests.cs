@@ -24,6 +24,8 @@ namespace WinGridRowsRefresh.Tests
 
         private static UltraGrid Grid(Form form) { return (UltraGrid)form.Controls["OrdersGrid"]; }
 
+        private static void Click(Form form, string button) { ((Button)form.Controls[button]).PerformClick(); }
+
         /// <summary>
         /// Asserts the rows newest first, and the dot on the upgrade orders' cells only; returns the
         /// orders as shown.
@@ -44,6 +46,18 @@ namespace WinGridRowsRefresh.Tests
             using (var form = ShowForm1())
             {
                 AssertShown(form, 7);
+            }
+        }
+
+        [Fact]
+        public void GetNewDataAddsSixOrdersOnTopWithTheirDots()
+        {
+            using (var form = ShowForm1())
+            {
+                var before = AssertShown(form, 7);
+                Click(form, "ButtonGetNewData");
+                var after = AssertShown(form, 13);
+                Assert.Equal(before, after.Skip(6));
             }
         }
     }
