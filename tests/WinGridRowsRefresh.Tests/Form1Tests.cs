@@ -60,5 +60,30 @@ namespace WinGridRowsRefresh.Tests
                 Assert.Equal(before, after.Skip(6));
             }
         }
+
+        [Fact]
+        public void RemoveOrderTakesTheTopOrderForGood()
+        {
+            using (var form = ShowForm1())
+            {
+                var top = AssertShown(form, 7)[0];
+                Click(form, "btnRemoveOrder");
+                Assert.DoesNotContain(top, AssertShown(form, 6));
+                Click(form, "ButtonGetNewData");
+                Assert.DoesNotContain(top, AssertShown(form, 12));
+            }
+        }
+
+        [Fact]
+        public void RemoveOrderOnAnEmptyGridDoesNothing()
+        {
+            using (var form = ShowForm1())
+            {
+                for (var i = 0; i < 7; i++) Click(form, "btnRemoveOrder");
+                Assert.Empty(Grid(form).Rows);
+                Click(form, "btnRemoveOrder");
+                Assert.Empty(Grid(form).Rows);
+            }
+        }
     }
 }
