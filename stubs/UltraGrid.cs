@@ -126,7 +126,7 @@ namespace Infragistics.Win.UltraWinGrid
         // Mono's image cell draws a mark for a null value, so "nothing" is a blank image.
         private static readonly Image NoImage = new Bitmap(1, 1);
         private object _dataSource;
-        private bool _layoutInitialized;
+        private List<UltraGridColumn> _shownColumns;
 
         public UltraGrid()
         {
@@ -173,10 +173,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void Bind()
         {
-            if (!_layoutInitialized)
+            if (_shownColumns == null)
             {
-                _layoutInitialized = true;
                 InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+                ShowColumns();
             }
             var columns = Columns;
             var items = ((IEnumerable)DataSource).Cast<object>();
@@ -193,11 +193,13 @@ namespace Infragistics.Win.UltraWinGrid
             Draw();
         }
 
-        private void Draw()
+        /// <summary>
+        /// Builds the view's columns once, from the layout as InitializeLayout leaves it.
+        /// </summary>
+        private void ShowColumns()
         {
-            var columns = Columns.Where(column => !column.Hidden).OrderBy(column => column.Header.VisiblePosition).ToList();
-            _view.Columns.Clear();
-            foreach (var column in columns)
+            _shownColumns = Columns.Where(column => !column.Hidden).OrderBy(column => column.Header.VisiblePosition).ToList();
+            foreach (var column in _shownColumns)
             {
                 var viewColumn = column.IsImage ? new DataGridViewImageColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                 viewColumn.HeaderText = column.Key;
@@ -208,7 +210,12 @@ namespace Infragistics.Win.UltraWinGrid
                 _view.Columns.Add(viewColumn);
             }
             _view.AutoSizeColumnsMode = DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            foreach (var row in Rows) _view.Rows.Add(columns.Select(column => CellValue(row, column)).ToArray());
+        }
+
+        private void Draw()
+        {
+            _view.Rows.Clear();
+            foreach (var row in Rows) _view.Rows.Add(_shownColumns.Select(column => CellValue(row, column)).ToArray());
         }
 
         /// <summary>
