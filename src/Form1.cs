@@ -71,7 +71,6 @@ namespace WinGridRowsRefresh
 
         private void OnButtonGetNewDataClick(object sender, EventArgs e)
         {
-            GetSecondData();
             orderBindingSource.DataSource = GetSecondData();
             // This re-raises InitializeRow for every row, so orders added by the reload get their
             // dot.

@@ -50,14 +50,14 @@ namespace WinGridRowsRefresh.Tests
         }
 
         [Fact]
-        public void GetNewDataAddsSixOrdersOnTopWithTheirDots()
+        public void GetNewDataAddsThreeOrdersOnTopWithTheirDots()
         {
             using (var form = ShowForm1())
             {
                 var before = AssertShown(form, 7);
                 Click(form, "ButtonGetNewData");
-                var after = AssertShown(form, 13);
-                Assert.Equal(before, after.Skip(6));
+                var after = AssertShown(form, 10);
+                Assert.Equal(before, after.Skip(3));
             }
         }
 
@@ -70,7 +70,7 @@ namespace WinGridRowsRefresh.Tests
                 Click(form, "btnRemoveOrder");
                 Assert.DoesNotContain(top, AssertShown(form, 6));
                 Click(form, "ButtonGetNewData");
-                Assert.DoesNotContain(top, AssertShown(form, 12));
+                Assert.DoesNotContain(top, AssertShown(form, 9));
             }
         }
 
