@@ -38,7 +38,7 @@ namespace WinGridRowsRefresh
         /// <summary>
         /// Post-increment returns the current value, so the first order is 1.
         /// </summary>
-        private static int GetNextOrderNumber() { return _orderNumber++; }
+        private static int GetNextOrderNumber() { return _nextOrderNumber++; }
 
         public Order(bool isUpgrade)
         {
@@ -52,6 +52,6 @@ namespace WinGridRowsRefresh
             Thread.Sleep(500);
         }
 
-        private static int _orderNumber = 1;
+        private static int _nextOrderNumber = 1;
     }
 }
