@@ -61,10 +61,10 @@ namespace WinGridRowsRefresh
                 {
                     // This is the unbound column defined in the designer, so it has no data of its
                     // own and exists only to show the image.
-                    var IsUpgradeCell = e.Row.Cells["IsUpgradeColumn"];
+                    var isUpgradeCell = e.Row.Cells["IsUpgradeColumn"];
                     // Assigning null clears the appearance, so a row that is no longer an upgrade
                     // loses the dot.
-                    IsUpgradeCell.Appearance = order.IsUpgrade ? grid.DisplayLayout.Appearances["UpgradeAppearance"] : null;
+                    isUpgradeCell.Appearance = order.IsUpgrade ? grid.DisplayLayout.Appearances["UpgradeAppearance"] : null;
                 }
             }
         }
